@@ -24,10 +24,10 @@ namespace Vector.CANalyzer.SamplesDescriptions
             set 
             {
                 // Bare "\n" becomes "\r\n" for Windows text display. A value that already holds
-                // "\r\n" gains a second "\r", and null passes through unchanged.
+                // "\r\n" keeps it, and null passes through unchanged.
                 if (value != null && value.Contains('\n'))
                 {
-                    mDescription = value.Replace("\n", "\r\n");
+                    mDescription = value.Replace("\r\n", "\n").Replace("\n", "\r\n");
                 }
                 else
                 {
