@@ -4,7 +4,7 @@ using Xunit;
 public class SampleResourcesTests
 {
     [Theory]
-    [InlineData(true, "Logging", "Logging", 2)]
+    [InlineData(true, "Bus", "Bus Analysis", 1)]
     [InlineData(false, "Simulation", "Simulation", 1)]
     public void GroupInfoComesFromTheChosenSet(bool isCanalyzer, string key, string displayName, int index)
     {
