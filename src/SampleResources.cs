@@ -10,7 +10,6 @@ namespace Vector.CANalyzer.SamplesDescriptions
 
         public SampleConfigInfo()
         {
-            Index = -1;
             DisplayName = "";
             Index = -1;
             Group = "";
