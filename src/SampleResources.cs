@@ -107,7 +107,7 @@ namespace Vector.CANalyzer.SamplesDescriptions
             int nIndex;
             // A missing entry (null) or a non-numeric entry both fail TryParse and give -1, the
             // same marker the constructors set for "no sort order".
-            if (!(int.TryParse(indexStr, out nIndex)))
+            if (!int.TryParse(indexStr, out nIndex))
             {
                 nIndex = -1;
             }
