@@ -96,8 +96,7 @@ namespace Vector.CANalyzer.SamplesDescriptions
 
         private static string GetGroupDisplayName(System.Resources.ResourceManager resMan, string key)
         {
-            string resKey = key + "_DisplayName";
-            return resMan.GetString(resKey, System.Globalization.CultureInfo.CurrentUICulture);
+            return resMan.GetString(key + "_DisplayName", System.Globalization.CultureInfo.CurrentUICulture);
         }
 
         private static int GetGroupIndex(System.Resources.ResourceManager resMan, string key)
